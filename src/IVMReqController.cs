@@ -1,0 +1,7 @@
+public interface IVMReqController
+{
+    /// <summary>
+    /// Lists pending VM requests.
+    /// </summary>
+    RequiredVMCollection GetReqVMList();
+}
