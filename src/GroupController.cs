@@ -80,7 +80,7 @@ public class GroupController : IGroupController
             ClipBoard = Convert.ToInt32(RW["ClipBoard"].ToString());
             Drive = Convert.ToInt32(RW["Drive"].ToString());
 
-            item = new GroupItem(GUID, ParentGUID, GName, PolicyGroupName, ClipBoard, Drive);
+            item = new GroupItem(GUID, ParentGUID, GName, PolicyGroupName, Drive, ClipBoard);
             gCollection.Add(item);
         }
 

@@ -66,10 +66,8 @@ public class UserController : IUserController
             int AssignedCnt = 0;
             int Role = Convert.ToInt32(row["Role"].ToString());
 
-            PolicyStruct Policy;
-            // GPID is converted before the empty check below, so an empty GPID throws here and the
-            // GroupPolicyGroupName branch is never reached.
-            Policy.PolicyID = Convert.ToInt32(row["GPID"].ToString());
+            PolicyStruct Policy = new PolicyStruct();
+            Policy.PolicyID = string.IsNullOrEmpty(row["GPID"].ToString()) ? Convert.ToInt32(row["GroupGPID"].ToString()) : Convert.ToInt32(row["GPID"].ToString());
             Policy.PolicyName = string.IsNullOrEmpty(row["GPID"].ToString()) ? row["GroupPolicyGroupName"].ToString() : row["PolicyGroupName"].ToString();
             Policy.Clipboard = Convert.ToInt32(row["ClipBoard"].ToString());
             Policy.Drive = Convert.ToInt32(row["Drive"].ToString());
@@ -112,7 +110,7 @@ public class UserController : IUserController
             int Role = Convert.ToInt32(row["Role"].ToString());
             int AssignedCnt = 0;
 
-            PolicyStruct Policy;
+            PolicyStruct Policy = new PolicyStruct();
             // An empty GPID falls back to the group's GroupGPID and group policy name; if both are
             // empty, Convert.ToInt32 throws.
             Policy.PolicyID = string.IsNullOrEmpty(row["GPID"].ToString()) ? Convert.ToInt32(row["GroupGPID"].ToString()) : Convert.ToInt32(row["GPID"].ToString());

@@ -204,7 +204,7 @@ namespace LegatoVDI_Web.Model
                 //2 => Upload
                 //3 => UpDown
                 string value_string = "";
-                switch (_policy.Clipboard)
+                switch (_policy.Drive)
                 {
                     case 0:
                         value_string = "허용안함";
