@@ -61,8 +61,7 @@ public class HostController : IHostController
     }
 
     /// <summary>
-    /// Group ID comes from the GHID column here, while GetHostGroupList reads HSID for the same
-    /// field.
+    /// Group ID comes from the GHID column here, as in GetHostGroupList.
     /// </summary>
     public HostGroupCollection GetGroupList()
     {
@@ -172,7 +171,7 @@ public class HostController : IHostController
 
 
     /// <summary>
-    /// Same GroupList call as GetGroupList, but the ID is read from the HSID column.
+    /// Same GroupList call as GetGroupList, with the ID read from the GHID column.
     /// </summary>
     public HostGroupCollection GetHostGroupList()
     {
@@ -186,7 +185,7 @@ public class HostController : IHostController
         HostGroupItem item;
         foreach (DataRow RW in DT.Rows)
         {
-            HostGroupID = RW["HSID"].ToString();
+            HostGroupID = RW["GHID"].ToString();
             HostGroupName = RW["Group"].ToString();
 
 

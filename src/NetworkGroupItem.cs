@@ -39,7 +39,7 @@ public class NetworkGroupItem
     {
         get
         {
-            return _networkGroup.HostGroup;
+            return _networkGroup.NetworkName;
         }
     }
     /// <summary>
@@ -49,7 +49,7 @@ public class NetworkGroupItem
     {
         get
         {
-            return _networkGroup.HostGroup;
+            return _networkGroup.Type;
         }
     }
     /// <summary>
@@ -59,7 +59,7 @@ public class NetworkGroupItem
     {
         get
         {
-            return _networkGroup.HostGroup;
+            return _networkGroup.HostCount;
         }
     }
     #endregion

@@ -76,7 +76,7 @@ public class WSHostController
         {
             try
             {
-                string xml = host.ModifyGroup(pGroupName, pNewGroupName);
+                string xml = host.ModifyGroupName(pGroupName, pNewGroupName);
 
                 LegatoVDI_Web.Common.GarverenDocument m_Doc = new LegatoVDI_Web.Common.GarverenDocument(xml);
 

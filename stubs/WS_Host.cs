@@ -32,7 +32,7 @@ namespace WS_Host
 
         static DataTable RealHosts
         {
-            get { return Store.Table("RealHost", "HSID", "RealHost", "RealIP"); }
+            get { return Store.Table("Machine", "HSID", "RealHost", "RealIP"); }
         }
 
         static DataTable Networks
@@ -46,7 +46,7 @@ namespace WS_Host
         public string Add(string hSID)
         {
             DataRow real = Store.Find(RealHosts, "HSID", hSID);
-            if (real == null) return Store.Refuse(this, "unknown RealHost", hSID);
+            if (real == null) return Store.Refuse(this, "unknown Machine", hSID);
             if (Store.Find(Hosts, "HSID", hSID) != null) return Store.Refuse(this, "host already registered", hSID);
             DataRow host = Hosts.NewRow();
             host["HSID"] = hSID;

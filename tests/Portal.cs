@@ -43,4 +43,31 @@ static class Portal
     {
         return new UserController().GetUserList().Single(u => u.ShowUpn == upn);
     }
+
+    /// <summary>
+    /// A service plan on host 1 with a new storage, template and IP pool of two addresses; answers its SPID.
+    /// </summary>
+    public static string AddServicePlan(string name)
+    {
+        new WSStorageController().Add(name, "nas", "SMB", "/srv/" + name);
+        new WSTempleteController().Add(name, "nas", "SMB", "/srv/images/" + name + ".vhdx", "Windows 10", "ko-KR", 64, "RDP");
+        new WSIPPoolController().Add(name, "198.51.100.10", "198.51.100.11", "255.255.255.0", "198.51.100.1", "198.51.100.2", "", 10);
+        new WSServicePlanController().Add(name, "1", "", Storage(name), "", Template(name), Pool(name), "1", 2, 4096, "Public");
+        return new ServicePlanController().GetServicePlanList().Single(p => p.Name == name).SPID;
+    }
+
+    public static string Storage(string name)
+    {
+        return new StorageController().GetStorageList().Single(s => s.ShowStorageName == name).ShowStorageID;
+    }
+
+    public static string Template(string name)
+    {
+        return new TempleteController().GetTemplateList().Single(t => t.ShowName == name).ShowTemplateID;
+    }
+
+    public static string Pool(string name)
+    {
+        return new IPPoolController().GetIPPoolList().Single(p => p.ShowName == name).ShowIPID;
+    }
 }

@@ -183,7 +183,7 @@ namespace LegatoVDI_Web.Model
         /// </summary>
         public string ShowUpdateDate
         {
-            get { return _vmCategory.Name; }
+            get { return _vmCategory.UpdateDate; }
         }
     }
 }
