@@ -42,7 +42,7 @@ public class GroupTests
     }
 
     [Fact]
-    public void GroupModelIsRefreshedByAddButKeepsADeletedGroupUntilReloaded()
+    public void GroupModelKeepsADeletedGroupUntilRefreshed()
     {
         GroupItem group = Portal.AddGroup(Portal.AddPolicy(0, 0));
         Assert.Contains(GroupModel.gCollection, g => g.ShowGUID == group.ShowGUID);

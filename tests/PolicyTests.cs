@@ -43,15 +43,15 @@ public class PolicyTests
     }
 
     [Fact]
-    public void PolicyModelKeepsItsListUntilRefreshed()
+    public void PolicyModelLoadsOnFirstReadAndIsReplacedByEveryListRead()
     {
-        PolicyCollection cached = PolicyModel.pCollection;
-        Portal.AddPolicy(0, 0);
-        Assert.Same(PolicyModel.pCollection, PolicyModel.pmCollection());
-        Assert.NotSame(cached, PolicyModel.pCollection);
+        PolicyModel.pCollection = null;
+        PolicyCollection loaded = PolicyModel.pCollection;
+        Assert.Same(loaded, PolicyModel.pCollection);
 
-        PolicyModel.pCollection = cached;
-        PolicyModel.RefreshPolicyCollection();
-        Assert.Equal(new PolicyController().GetPolicyList().Count, PolicyModel.pCollection.Count);
+        PolicyItem added = Portal.AddPolicy(0, 0);
+
+        Assert.DoesNotContain(loaded, p => p.ShowPolicyID == added.ShowPolicyID);
+        Assert.Contains(PolicyModel.pmCollection(), p => p.ShowPolicyID == added.ShowPolicyID);
     }
 }
