@@ -71,7 +71,8 @@ namespace WS_IPPool
         internal static string Free(string iPID)
         {
             DataRow pool = Store.Find(Pools, "IPID", iPID);
-            return pool == null ? null : Range(pool).FirstOrDefault(address => !Used.Contains(address));
+            HashSet<string> used = Used;
+            return pool == null ? null : Range(pool).FirstOrDefault(address => !used.Contains(address));
         }
 
         static HashSet<string> Used

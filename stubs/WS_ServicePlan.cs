@@ -1,6 +1,7 @@
 // Stand-in for the management server's service plan service: plans are rows of the shared store
 // (see ../Store.cs) that name a host or host group, storage or storage group, template, IP pool
 // and collection.
+using System.Collections.Generic;
 using System.Data;
 using System.Linq;
 using ManagementServerStandIn;
@@ -9,6 +10,7 @@ namespace WS_ServicePlan
 {
     public class ServicePlan
     {
+        static readonly string[] References = { "HSID", "GHID", "STID", "GSTID", "VTID", "IPID", "CLID" };
         static readonly string[] Columns = { "SPID", "Name", "HSID", "GHID", "STID", "GSTID", "VTID", "IPID", "CLID", "CPUCore", "Memory", "NICName", "CreateDate", "ModifyDate" };
 
         internal static DataTable Plans
@@ -68,8 +70,8 @@ namespace WS_ServicePlan
 
         public string Get(string sPID)
         {
-            if (Store.Find(Plans, "SPID", sPID) == null) return Store.Refuse(this, "unknown ServicePlan", sPID);
-            return Reply(Store.Rows(Plans).Where(plan => plan["SPID"].ToString() == sPID));
+            DataRow plan = Store.Find(Plans, "SPID", sPID);
+            return plan == null ? Store.Refuse(this, "unknown ServicePlan", sPID) : Reply(new[] { plan });
         }
 
         public string List()
@@ -80,7 +82,7 @@ namespace WS_ServicePlan
         /// <summary>
         /// Plans with the names of their host group and storage group and the collection's details.
         /// </summary>
-        static string Reply(System.Collections.Generic.IEnumerable<DataRow> plans)
+        static string Reply(IEnumerable<DataRow> plans)
         {
             return Store.Reply(new[] { "SPID", "Name", "HSID", "HostGroup", "STID", "StorageGroup", "VTID", "IPID", "CLID", "CollectionName", "CollectionType",
                 "CollectionSize", "CPUCore", "Memory", "NICName", "CreateDate", "ModifyDate" }, plans.Select(plan =>
@@ -107,7 +109,7 @@ namespace WS_ServicePlan
         {
             for (int i = 0; i < columnsAndIDs.Length; i += 2)
             {
-                if (new[] { "HSID", "GHID", "STID", "GSTID", "VTID", "IPID", "CLID" }.Contains(columnsAndIDs[i]) && columnsAndIDs[i + 1] != ""
+                if (References.Contains(columnsAndIDs[i]) && columnsAndIDs[i + 1] != ""
                     && Find(columnsAndIDs[i], columnsAndIDs[i + 1]) == null) return i;
             }
             return -1;

@@ -37,6 +37,16 @@ namespace WS_VM
                 : request["State"].ToString() != "Requested" ? Store.Refuse(service, "request already " + request["State"], index.ToString(), method) : null;
             return refusal == null ? request : null;
         }
+
+        /// <summary>
+        /// Marks the pending request of that index Refused.
+        /// </summary>
+        internal static string Refuse(object service, DataTable requests, int index, [System.Runtime.CompilerServices.CallerMemberName] string method = "")
+        {
+            string refusal;
+            if (Pending(service, requests, index, out refusal, method) == null) return refusal;
+            return Store.Modify(service, requests, "Index", index.ToString(), new[] { "State", "Refused", "UpdateDate", Store.Now() }, method);
+        }
     }
 }
 
@@ -101,9 +111,7 @@ namespace WS_VMCreate
 
         public string Refuse(int index)
         {
-            string refusal;
-            if (WS_VM.VM.Pending(this, Requests, index, out refusal) == null) return refusal;
-            return Store.Modify(this, Requests, "Index", index.ToString(), new[] { "State", "Refused", "UpdateDate", Store.Now() });
+            return WS_VM.VM.Refuse(this, Requests, index);
         }
     }
 }
@@ -150,9 +158,7 @@ namespace WS_VMDelete
 
         public string Refuse(int index)
         {
-            string refusal;
-            if (WS_VM.VM.Pending(this, Requests, index, out refusal) == null) return refusal;
-            return Store.Modify(this, Requests, "Index", index.ToString(), new[] { "State", "Refused", "UpdateDate", Store.Now() });
+            return WS_VM.VM.Refuse(this, Requests, index);
         }
     }
 }
