@@ -1,3 +1,4 @@
+using System.Linq;
 using System.Web;
 using LegatoVDI_Web.Model;
 
@@ -45,10 +46,13 @@ public static class GroupModel
 
     public static void AddGroup(GroupItem item)
     {
+        gCollection.Add(item);
     }
 
     public static void DeleteGroup(int gUID)
     {
+        // 목록에 없는 GUID면 Remove(null)이 아무것도 지우지 않음
+        gCollection.Remove(gCollection.Where(p => p.ShowGUID == gUID).FirstOrDefault());
     }
 
     public static void ModifyGroup()

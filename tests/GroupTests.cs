@@ -53,4 +53,18 @@ public class GroupTests
         GroupModel.RefreshGroupCollection();
         Assert.DoesNotContain(GroupModel.gCollection, g => g.ShowGUID == group.ShowGUID);
     }
+
+    [Fact]
+    public void GroupModelAddsAndDeletesGroupsInTheSharedList()
+    {
+        GroupItem listed = Portal.AddGroup(Portal.AddPolicy(0, 0));
+        Portal.AddGroup(Portal.AddPolicy(0, 0));
+        int[] others = new GroupController().GetGroupList().Select(g => g.ShowGUID).Where(id => id != listed.ShowGUID).ToArray();
+
+        GroupModel.AddGroup(new GroupItem(-5, -1, "added", "policy", 0, 0));
+        GroupModel.DeleteGroup(listed.ShowGUID);
+        GroupModel.DeleteGroup(-6);
+
+        Assert.Equal(others.Concat(new[] { -5 }), GroupModel.gCollection.Select(g => g.ShowGUID));
+    }
 }
