@@ -90,11 +90,11 @@ namespace ManagementServerStandIn
         }
 
         /// <summary>
-        /// A table reply of those columns of the rows; a column the row's table lacks gives empty text.
+        /// A table reply of those columns of the rows.
         /// </summary>
         public static string Reply(IEnumerable<DataRow> rows, params string[] columns)
         {
-            return Reply(columns, rows.Select(row => columns.Select(column => row.Table.Columns.Contains(column) ? row[column].ToString() : "").ToArray()));
+            return Reply(columns, rows.Select(row => columns.Select(column => row[column].ToString()).ToArray()));
         }
 
         public static string Reply(string[] columns, IEnumerable<string[]> rows)

@@ -6,6 +6,7 @@ using System.Data;
 using System.Linq;
 using System.Net;
 using System.Net.Sockets;
+using System.Runtime.CompilerServices;
 using ManagementServerStandIn;
 
 namespace WS_IPPool
@@ -83,7 +84,7 @@ namespace WS_IPPool
         /// <summary>
         /// The pool's addresses: all, or those that are (not) in use.
         /// </summary>
-        string Addresses(string iPID, bool? inUse, [System.Runtime.CompilerServices.CallerMemberName] string method = "")
+        string Addresses(string iPID, bool? inUse, [CallerMemberName] string method = "")
         {
             DataRow pool = Store.Find(Pools, "IPID", iPID);
             if (pool == null) return Store.Refuse(this, "unknown IPPool", iPID, method);

@@ -4,6 +4,7 @@
 using System.Collections.Generic;
 using System.Data;
 using System.Linq;
+using System.Runtime.CompilerServices;
 using ManagementServerStandIn;
 
 namespace WS_ServicePlan
@@ -95,7 +96,7 @@ namespace WS_ServicePlan
             }));
         }
 
-        string Modify(string sPID, string[] columnsAndValues, [System.Runtime.CompilerServices.CallerMemberName] string method = "")
+        string Modify(string sPID, string[] columnsAndValues, [CallerMemberName] string method = "")
         {
             int unknown = Unknown(columnsAndValues);
             if (unknown >= 0) return Store.Refuse(this, "unknown " + columnsAndValues[unknown], columnsAndValues[unknown + 1], method);

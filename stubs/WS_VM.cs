@@ -3,6 +3,7 @@
 // ../Store.cs). Approving a request adds or removes the desktop's row; no machine is made.
 using System.Data;
 using System.Linq;
+using System.Runtime.CompilerServices;
 using ManagementServerStandIn;
 
 namespace WS_VM
@@ -28,9 +29,17 @@ namespace WS_VM
         }
 
         /// <summary>
+        /// The requests in that state (Requested, Applied, Refused); an empty state gives all.
+        /// </summary>
+        internal static string InState(DataTable requests, string[] columns, string state)
+        {
+            return Store.Reply(Store.Rows(requests).Where(request => state == "" || request["State"].ToString() == state), columns);
+        }
+
+        /// <summary>
         /// The request of that index while it waits for a decision; else null, and the refusal.
         /// </summary>
-        internal static DataRow Pending(object service, DataTable requests, int index, out string refusal, [System.Runtime.CompilerServices.CallerMemberName] string method = "")
+        internal static DataRow Pending(object service, DataTable requests, int index, out string refusal, [CallerMemberName] string method = "")
         {
             DataRow request = Store.Find(requests, "Index", index.ToString());
             refusal = request == null ? Store.Refuse(service, "unknown request", index.ToString(), method)
@@ -41,7 +50,7 @@ namespace WS_VM
         /// <summary>
         /// Marks the pending request of that index Refused.
         /// </summary>
-        internal static string Refuse(object service, DataTable requests, int index, [System.Runtime.CompilerServices.CallerMemberName] string method = "")
+        internal static string Refuse(object service, DataTable requests, int index, [CallerMemberName] string method = "")
         {
             string refusal;
             if (Pending(service, requests, index, out refusal, method) == null) return refusal;
@@ -61,12 +70,9 @@ namespace WS_VMCreate
             get { return Store.Table("VMCreate", Columns); }
         }
 
-        /// <summary>
-        /// The requests in that state (Requested, Applied, Refused); an empty state gives all.
-        /// </summary>
         public string List(string state)
         {
-            return Store.Reply(Store.Rows(Requests).Where(request => state == "" || request["State"].ToString() == state), Columns);
+            return WS_VM.VM.InState(Requests, Columns, state);
         }
 
         public string Request(string vMName, string upn, string requestMember)
@@ -127,12 +133,9 @@ namespace WS_VMDelete
             get { return Store.Table("VMDelete", Columns); }
         }
 
-        /// <summary>
-        /// The requests in that state (Requested, Applied, Refused); an empty state gives all.
-        /// </summary>
         public string List(string state)
         {
-            return Store.Reply(Store.Rows(Requests).Where(request => state == "" || request["State"].ToString() == state), Columns);
+            return WS_VM.VM.InState(Requests, Columns, state);
         }
 
         public string Request(string vMName, string requestMember)
