@@ -36,13 +36,15 @@ public class GroupController : IGroupController
     }
 
     /// <summary>
-    /// No cache refresh follows, so GroupModel keeps the deleted group until it is reloaded.
+    /// Deletes the group remotely, then reloads the shared cache, as AddGroup does.
     /// </summary>
     public void DeleteGroup(int gUID)
     {
         try
         {
             controller.DeleteGroup(gUID.ToString());
+
+            GroupModel.RefreshGroupCollection();
         }
         catch (Exception ex)
         {
@@ -110,6 +112,8 @@ public class GroupController : IGroupController
                 
             controller.ModifyParent(GroupID, ModifyedParentGroupID);
             controller.ModifyPolicy(GroupID, ModifyedPolicyID);
+
+            GroupModel.RefreshGroupCollection();
         }
         catch (Exception ex)
         {

@@ -28,11 +28,11 @@ public class TestPolicyController : IPolicyController
     }
 
     /// <summary>
-    /// Appends six fixed policies to the shared collection on every call and returns that
-    /// collection, so a second call on the same instance holds twelve items.
+    /// Starts a new collection on every call and returns it with six fixed policies.
     /// </summary>
     public PolicyCollection GetPolicyList()
     {
+        pCollection = new PolicyCollection();
         PolicyItem MyItem = new PolicyItem(0001, "정책1", 0001, 0001, 0001, 0001, 0001, 0001, 0001);
         pCollection.Add(MyItem);
         MyItem = new PolicyItem(0002, "Test", 3, 0001, 0002, 0007, 0001, 0002, 0001);

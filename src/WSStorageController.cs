@@ -151,7 +151,7 @@ public class WSStorageController
     /// DataInterface Storage 검색
     /// </summary>
     /// <param name="pSTID"></param>
-    public void GetStorage(string pSTID)
+    public DataTable GetStorage(string pSTID)
     {
         try
         {
@@ -163,6 +163,8 @@ public class WSStorageController
                 Exception ex = new Exception(Doc.Message);
                 throw ex;
             }
+
+            return Doc.Value;
         }
         catch (Exception ex)
         {

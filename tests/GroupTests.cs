@@ -27,8 +27,12 @@ public class GroupTests
 
         new GroupController().ModifyGroup(group.ShowGUID.ToString(), name, policy.ShowPolicyID.ToString(), parent.ShowGUID.ToString());
 
-        GroupItem modified = new GroupController().GetGroupList().Single(g => g.ShowGUID == group.ShowGUID);
+        GroupItem modified = GroupModel.gCollection.Single(g => g.ShowGUID == group.ShowGUID);
         Assert.Equal(new object[] { name, parent.ShowGUID, policy.ShowPolicyName }, new object[] { modified.ShowGroupName, modified.ShowParentID, modified.ShowPolicyName });
+
+        // Renamed back in a second call, which compares with the shared list.
+        new GroupController().ModifyGroup(group.ShowGUID.ToString(), group.ShowGroupName, policy.ShowPolicyID.ToString(), parent.ShowGUID.ToString());
+        Assert.Equal(group.ShowGroupName, new GroupController().GetGroupList().Single(g => g.ShowGUID == group.ShowGUID).ShowGroupName);
     }
 
     [Fact]
@@ -42,16 +46,13 @@ public class GroupTests
     }
 
     [Fact]
-    public void GroupModelKeepsADeletedGroupUntilRefreshed()
+    public void DeletedGroupLeavesTheSharedList()
     {
         GroupItem group = Portal.AddGroup(Portal.AddPolicy(0, 0));
         Assert.Contains(GroupModel.gCollection, g => g.ShowGUID == group.ShowGUID);
 
         new GroupController().DeleteGroup(group.ShowGUID);
-        Assert.Contains(GroupModel.gmCollection(), g => g.ShowGUID == group.ShowGUID);
-
-        GroupModel.RefreshGroupCollection();
-        Assert.DoesNotContain(GroupModel.gCollection, g => g.ShowGUID == group.ShowGUID);
+        Assert.DoesNotContain(GroupModel.gmCollection(), g => g.ShowGUID == group.ShowGUID);
     }
 
     [Fact]

@@ -47,7 +47,7 @@ public class ResourceTests
 
         storage.ModifyName(id, name + "-b");
         storage.ModifyGroup(id, group);
-        storage.GetStorage(id);
+        Assert.Equal(name + "-b", storage.GetStorage(id).Rows[0]["Name"]);
         Assert.Equal(new[] { name + "-b /srv/" + name + " SMB" }, storage.ListOfGroup(group).Rows.Cast<DataRow>().Select(r => r["Name"] + " " + r["Path"] + " " + r["Type"]));
         Assert.Contains(new StorageController().GetGroupList(), g => g.ShowGroupName == group);
 

@@ -30,7 +30,7 @@ namespace LegatoVDI_Web.Common
 
         public string ReplaceMessage
         {
-            get { return strMessage.Replace("\n", "\\n"); }
+            get { return strMessage == null ? null : strMessage.Replace("\n", "\\n"); }
         }
 
         public string StackTrace
