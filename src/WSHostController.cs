@@ -132,9 +132,7 @@ public class WSHostController
 
                 if (m_Doc.Message == null)
                 {
-                    // If the value is not a DataTable, the "as" cast yields null rather than
-                    // throwing, so callers may receive null.
-                    m_Dt = m_Doc.Value as DataTable;
+                    m_Dt = m_Doc.Value;
                 }
                 else
                 {
@@ -166,7 +164,7 @@ public class WSHostController
 
                 if (m_Doc.Message == null)
                 {
-                    m_Dt = m_Doc.Value as DataTable;
+                    m_Dt = m_Doc.Value;
                 }
                 else
                 {
@@ -198,7 +196,7 @@ public class WSHostController
 
                 if (m_Doc.Message == null)
                 {
-                    m_dt = m_Doc.Value as DataTable;
+                    m_dt = m_Doc.Value;
                 }
                 else
                 {
@@ -230,7 +228,7 @@ public class WSHostController
 
                 if (m_Doc.Message == null)
                 {
-                    m_dt = m_Doc.Value as DataTable;
+                    m_dt = m_Doc.Value;
                 }
                 else
                 {
@@ -261,7 +259,7 @@ public class WSHostController
 
                 if (m_Doc.Message == null)
                 {
-                    m_Dt = m_Doc.Value as DataTable;
+                    m_Dt = m_Doc.Value;
                 }
                 else
                 {
@@ -294,7 +292,7 @@ public class WSHostController
 
                 if (m_Doc.Message == null)
                 {
-                    m_Dt = m_Doc.Value as DataTable;
+                    m_Dt = m_Doc.Value;
                 }
                 else
                 {
@@ -326,7 +324,7 @@ public class WSHostController
 
                 if (m_Doc.Message == null)
                 {
-                    m_Dt = m_Doc.Value as DataTable;
+                    m_Dt = m_Doc.Value;
                 }
                 else
                 {
@@ -359,7 +357,7 @@ public class WSHostController
 
                 if (m_Doc.Message == null)
                 {
-                    m_Dt = m_Doc.Value as DataTable;
+                    m_Dt = m_Doc.Value;
                 }
                 else
                 {
@@ -391,7 +389,7 @@ public class WSHostController
 
                 if (m_Doc.Message == null)
                 {
-                    m_Dt = m_Doc.Value as DataTable;
+                    m_Dt = m_Doc.Value;
                 }
                 else
                 {

@@ -39,7 +39,7 @@ public class WSRequestVMController
 
                 if (m_Doc.Message == null)
                 {
-                    m_Dt = m_Doc.Value as DataTable;
+                    m_Dt = m_Doc.Value;
                 }
                 else
                 {
@@ -70,7 +70,7 @@ public class WSRequestVMController
 
                 if (m_Doc.Message == null)
                 {
-                    m_Dt = m_Doc.Value as DataTable;
+                    m_Dt = m_Doc.Value;
                 }
                 else
                 {
@@ -103,7 +103,7 @@ public class WSRequestVMController
                 // The created request is returned as a table when there is no error message.
                 if (m_Doc.Message == null)
                 {
-                    m_Dt = m_Doc.Value as DataTable;
+                    m_Dt = m_Doc.Value;
                 }
                 else
                 {
@@ -184,7 +184,7 @@ public class WSRequestVMController
 
                 if (m_Doc.Message == null)
                 {
-                    m_Dt = m_Doc.Value as DataTable;
+                    m_Dt = m_Doc.Value;
                 }
                 else
                 {

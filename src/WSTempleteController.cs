@@ -107,8 +107,7 @@ public class WSTempleteController
 
                 if (m_Doc.Message == null)
                 {
-                    // If the value is not a DataTable, the cast yields null rather than throwing.
-                    m_Dt = m_Doc.Value as DataTable;
+                    m_Dt = m_Doc.Value;
                 }
                 else
                 {
@@ -141,7 +140,7 @@ public class WSTempleteController
 
                 if (m_Doc.Message == null)
                 {
-                    m_Dt = m_Doc.Value as DataTable;
+                    m_Dt = m_Doc.Value;
                 }
                 else
                 {

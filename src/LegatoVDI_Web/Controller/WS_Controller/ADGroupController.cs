@@ -90,8 +90,7 @@ namespace LegatoVDI_Web.Controller.WS_Controller
 
                     if (m_Doc.Message == null)
                     {
-                        // If the value is not a DataTable, the cast yields null.
-                        m_Dt = m_Doc.Value as DataTable;
+                        m_Dt = m_Doc.Value;
                     }
                     else
                     {
