@@ -34,7 +34,7 @@ public class ServicePlanController : IServicePlanController
 
             // One struct variable is reused for every row. Each pass overwrites all fields before
             // the item is built, so no value carries over from an earlier row.
-            LegatoVDI_Web.Model.stServicePlan m_GroupPolicy = new LegatoVDI_Web.Model.stServicePlan();
+            LegatoVDI_Web.Model.stServicePlan m_ServicePlan = new LegatoVDI_Web.Model.stServicePlan();
 
             /**********************************
              * DataTable을 Domain Model로 변환하는 과정에서
@@ -45,29 +45,29 @@ public class ServicePlanController : IServicePlanController
             {
                 // Only the columns listed here are copied; any other detail the service returns is
                 // ignored.
-                m_GroupPolicy.SPID = dr["SPID"].ToString();
-                m_GroupPolicy.Name = dr["Name"].ToString();
-                m_GroupPolicy.HSID = dr["HSID"].ToString();
-                m_GroupPolicy.HostGroupName = dr["HostGroup"].ToString();
-                m_GroupPolicy.STID = dr["STID"].ToString();
-                m_GroupPolicy.StorageGroupName = dr["StorageGroup"].ToString();
-                m_GroupPolicy.VTID = dr["VTID"].ToString();
-                m_GroupPolicy.IPID = dr["IPID"].ToString();
-                m_GroupPolicy.CLID = dr["CLID"].ToString();
-                m_GroupPolicy.CollectionName = dr["CollectionName"].ToString();
-                m_GroupPolicy.CollectionType = dr["CollectionType"].ToString();
-                m_GroupPolicy.CollectionSize = dr["CollectionSize"].ToString();
-                m_GroupPolicy.CPUCore = dr["CPUCore"].ToString();
-                m_GroupPolicy.Memory = dr["Memory"].ToString();
-                m_GroupPolicy.NICName = dr["NICName"].ToString();
-                m_GroupPolicy.CreateDate = dr["CreateDate"].ToString();
-                m_GroupPolicy.ModifyDate = dr["ModifyDate"].ToString();
+                m_ServicePlan.SPID = dr["SPID"].ToString();
+                m_ServicePlan.Name = dr["Name"].ToString();
+                m_ServicePlan.HSID = dr["HSID"].ToString();
+                m_ServicePlan.HostGroupName = dr["HostGroup"].ToString();
+                m_ServicePlan.STID = dr["STID"].ToString();
+                m_ServicePlan.StorageGroupName = dr["StorageGroup"].ToString();
+                m_ServicePlan.VTID = dr["VTID"].ToString();
+                m_ServicePlan.IPID = dr["IPID"].ToString();
+                m_ServicePlan.CLID = dr["CLID"].ToString();
+                m_ServicePlan.CollectionName = dr["CollectionName"].ToString();
+                m_ServicePlan.CollectionType = dr["CollectionType"].ToString();
+                m_ServicePlan.CollectionSize = dr["CollectionSize"].ToString();
+                m_ServicePlan.CPUCore = dr["CPUCore"].ToString();
+                m_ServicePlan.Memory = dr["Memory"].ToString();
+                m_ServicePlan.NICName = dr["NICName"].ToString();
+                m_ServicePlan.CreateDate = dr["CreateDate"].ToString();
+                m_ServicePlan.ModifyDate = dr["ModifyDate"].ToString();
 
                 // The item is built from the struct after all fields are set, so it sees only this
                 // row's values.
-                LegatoVDI_Web.Model.ServicePlanItem m_GroupPolicyItem = new LegatoVDI_Web.Model.ServicePlanItem(m_GroupPolicy);
+                LegatoVDI_Web.Model.ServicePlanItem m_ServicePlanItem = new LegatoVDI_Web.Model.ServicePlanItem(m_ServicePlan);
 
-                m_ServicePlanCol.Add(m_GroupPolicyItem);
+                m_ServicePlanCol.Add(m_ServicePlanItem);
             }
 
             return m_ServicePlanCol;

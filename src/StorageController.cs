@@ -86,9 +86,9 @@ public class StorageController : IStorageController
                 string GroupID = dr["GHID"].ToString();
                 string Group = dr["Group"].ToString();
 
-                StorageGroupItem m_Storage = new StorageGroupItem(GroupID, Group);
+                StorageGroupItem m_StorageGroup = new StorageGroupItem(GroupID, Group);
 
-                storageGroup.Add(m_Storage);
+                storageGroup.Add(m_StorageGroup);
             }
 
         }
