@@ -128,7 +128,6 @@ public class HostController : IHostController
             item.UpdateDate = RW["UpdateDate"].ToString();
             item.PerformanceUpdateDate = RW["PerformanceUpdateDate"].ToString();
             item.DiskPerformanceUpdateDate = RW["DiskPerformanceUpdateDate"].ToString();
-            item.CreateDate = RW["CreateDate"].ToString();
 
             Hitem = new HostItem(item);
 

@@ -84,7 +84,7 @@ namespace LegatoVDI_Web.Common
         /// Stays 9999 unless the reply holds a single Result/Code element, so a reply without a
         /// Result block reports 9999.
         /// </summary>
-        private int nCode = 9999;
+        private int nCode = (int)GarverenDocumentCode.Error;
         private int nRecordCnt;
         private int nPageSize;
         private string strError;
@@ -255,9 +255,7 @@ namespace LegatoVDI_Web.Common
 
         private string GetItem(XmlElement element)
         {
-            string value = null;
-            value = element.InnerText;
-            return value;
+            return element.InnerText;
         }
 
         /// <summary>
